@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Globalization;
+using System.Web.Mvc;
+using System.Web;
+
+namespace KillParser
+{
+    public static class ekbCalendar
+    {
+        /// <summary>
+        /// Finds the Thursday on or after 1 January, moves forward week weeks, then steps back to
+        /// the Sunday on or before that. For 2009 with week 0: 1 January is a Thursday, so the
+        /// result is Sunday 28 December 2008.
+        /// </summary>
+        public static DateTime GetBeginningDate(int week, int year)
+        {
+            DateTime startOfFirstWeek = new DateTime(year, 1, 1);
+
+            while (startOfFirstWeek.DayOfWeek != DayOfWeek.Thursday)
+                startOfFirstWeek = startOfFirstWeek.Add(new TimeSpan(1, 0, 0, 0));
+
+            // Stepping from a Thursday keeps the date inside the target week, so walking back
+            // always lands on that week's Sunday.
+            startOfFirstWeek = startOfFirstWeek.Add(new TimeSpan(week * 7, 0, 0, 0));
+
+            while (startOfFirstWeek.DayOfWeek != DayOfWeek.Sunday)
+                startOfFirstWeek = startOfFirstWeek.Subtract(new TimeSpan(1, 0, 0, 0));
+
+            return startOfFirstWeek;
+        }
+
+        /// <summary>
+        /// Gets week number of week
+        /// NOTE: Current WeekNumber is 0-based
+        /// </summary>
+        private static int GetCurrentWeek()
+        {
+            
+            // A fixed culture keeps week numbering the same whatever culture the server runs
+            // under.
+            CultureInfo ciCurr = new CultureInfo("en-US");
+            
+            // Uses the UTC date, while GetBeginningofCurrentWeek takes the year from local time;
+            // near New Year the two can disagree.
+            int weekNum = ciCurr.Calendar.GetWeekOfYear(DateTime.Now.ToUniversalTime(),
+                                                            CalendarWeekRule.FirstFourDayWeek,
+                                                            DayOfWeek.Sunday);
+
+            // GetWeekOfYear is 1-based; GetBeginningDate expects 0 for the first week.
+            return weekNum - 1;
+        }
+
+        /// <summary>
+        /// Gets the last beginning of the week, at 12am
+        /// </summary>
+        public static DateTime GetBeginningofCurrentWeek()
+        {
+            int currentWeek = GetCurrentWeek();
+            // The result has no time part, so it is midnight on the week's Sunday.
+            return GetBeginningDate(currentWeek, DateTime.Now.Year);
+        }
+
+    }
+
+    public class TooManyConfigsException : Exception
+    {
+        public TooManyConfigsException() { }
+    }
+
+    public class NoConfigException : Exception
+    {
+        public NoConfigException() { }
+    }
+
+    public class BadPasswordException : Exception
+    {
+        public BadPasswordException() { }
+    }
+
+    /// <summary>
+    /// Extension Methods for MVC Helpers for Building Links, HTML Images etc
+    /// </summary>
+    public static class MVCHelpers
+    {
+        /// <summary>
+        /// Builds an img tag for a path relative to the application root
+        /// </summary>
+        /// <param name="helper"></param>
+        /// <param name="name"></param>
+        /// <param name="path"></param>
+        /// <param name="attributes"></param>
+        public static string Image(this HtmlHelper helper, string name, string path, IDictionary<string, object> attributes)
+        {
+            StringBuilder sb = new StringBuilder();
+
+            // ApplicationPath is "/" at the site root and has no trailing slash under a virtual
+            // directory, so one is added to keep the joined path valid.
+            string appPath = HttpContext.Current.Request.ApplicationPath.ToLower();
+            if (!appPath.EndsWith("/"))
+                appPath += "/";
+
+            sb.Append("<img src=\"");
+            sb.Append(appPath);
+            // path should not start with "/", or the result has a double slash.
+            sb.Append(path);
+            sb.Append("\"");
+            sb.Append(" ");
+
+            if (attributes != null)
+            {
+                foreach (var idx in attributes)
+                    sb.AppendFormat("{0}=\"{1}\" ", idx.Key, idx.Value);
+            }
+            sb.Append(" />");
+
+            return sb.ToString();
+        }
+
+        public static string WebRoot(this HtmlHelper helper)
+        {
+            string appPath = HttpContext.Current.Request.ApplicationPath.ToLower();
+            if (!appPath.EndsWith("/"))
+                appPath += "/";
+
+            return appPath;
+
+        }
+    }
+}

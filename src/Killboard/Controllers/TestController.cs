@@ -1,0 +1,52 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+
+
+namespace Killboard.Controllers
+{
+    public class TestController : Controller
+    {
+        // GET: /Test/
+
+        public ActionResult Index()
+        {
+            return View("KMEnter");                      
+        }
+
+        public ActionResult PositionTest()
+        {
+            return View();
+        }
+
+        [AcceptVerbs(HttpVerbs.Post)]
+        public ActionResult Submit(FormCollection fc)
+        {
+            Models.KillMail newMail = new Models.KillMail();
+            String mailText = fc["KMText"];
+
+            newMail.Parse(mailText);
+
+            int killID = newMail.SaveKill();
+
+            return RedirectToAction("KillDisplay2", "Kill", new { id=killID });
+        }
+
+        [AcceptVerbs(HttpVerbs.Post)]
+        [ValidateInput(false)]
+        public ActionResult SubmitXml(FormCollection fc)
+        {
+            String mailText = fc["KMXml"];
+            Models.KillMailXmlParser mxl = new Models.KillMailXmlParser();
+            Models.KMParseResults parseresults = mxl.ParseXML(mailText);
+
+            return View("parseresults", parseresults);
+        }
+
+        public ActionResult XMLTest()
+        {
+            return View("XMLTest");
+        }
+
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Net;
+using System.IO;
+
+namespace Killboard.Models
+{
+    public class EveAPI
+    {
+
+        private const String apiRoot = "http://api.eve-online.com";
+        private const String killRequest = "/corp/KillLog.xml.aspx";
+
+        public static String GetKillsXml()
+        {
+            KillRepository repit = new KillRepository();
+
+            ekbConfig config = repit.GetConfiguration();
+
+            Byte[] inputBytes = new Byte[8192];
+            
+            String characterNumber = config.ApiCharacterNumber.ToString();
+            
+
+            HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(apiRoot + killRequest);
+
+            httpWReq.Method = "POST";
+            httpWReq.ContentType = "application/x-www-form-urlencoded";
+            String PostData = String.Format( "userID={0}&apiKey={1}&characterID={2}", config.ApiRetrievalUser,
+                config.ApiRetrievalKey, characterNumber);
+            httpWReq.ContentLength = PostData.Length;
+
+            StreamWriter swWrite = new StreamWriter(httpWReq.GetRequestStream(), Encoding.ASCII);
+            swWrite.Write(PostData);
+            swWrite.Close();
+
+            HttpWebResponse response = (HttpWebResponse)httpWReq.GetResponse();
+
+            Stream streamIn = response.GetResponseStream();
+
+            string result = null;
+            int bytesRead = 0;
+            StringBuilder xmlBuilder = new StringBuilder();
+            do
+            {
+                bytesRead = streamIn.Read(inputBytes, 0, inputBytes.Length);
+                if (bytesRead != 0)
+                {
+                    result = Encoding.ASCII.GetString(inputBytes, 0, bytesRead);
+                    xmlBuilder.Append(result);
+                }
+            }
+            while (bytesRead > 0);
+
+            return xmlBuilder.ToString();
+        }
+    }
+}
