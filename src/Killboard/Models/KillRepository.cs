@@ -848,6 +848,31 @@ namespace Killboard.Models
      
 
         /// <summary>
+        /// Here we show the top killers for the week
+        /// </summary>
+        /// <returns>enumberable<weekytop></returns>
+        public IEnumerable<WeekyTop> GetTopKillersForWeek()
+        {
+            DateTime weekBeginning = ekbCalendar.GetBeginningofCurrentWeek();
+            ekbConfig config = GetConfiguration();
+
+            //the owning corp's pilots on this week's kills
+            var joinedResults = from kill in dc.ekbKills
+                                join involved in dc.ekbInvolveds on kill.__ID equals involved.KillID
+                                where kill.KillTimeUTC >= weekBeginning
+                                      && kill.VictimCorpID != config.OwningCorpID
+                                      && involved.CorpID == config.OwningCorpID
+                                select involved;
+
+            var groups = joinedResults.GroupBy(kills => kills.ekbPilot.PilotName).Select(g => new WeekyTop(){
+                PilotName = g.Key,
+                KillLossTotal = g.Count()}
+                );
+
+            return groups.OrderByDescending(c => c.KillLossTotal).Take(10);
+        }
+
+        /// <summary>
         /// Here we show the top losers for the week
         /// </summary>
         /// <returns>enumberable<weekytop></returns>

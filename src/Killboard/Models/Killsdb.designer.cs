@@ -18,7 +18,7 @@ namespace Killboard.Models
     #endregion
 		
 		public KillsDataContext() : 
-				base(global::System.Configuration.ConfigurationManager.ConnectionStrings["ebs_DATADUMPConnectionString"].ConnectionString, mappingSource)
+				base(CreateConnection(), mappingSource)
 		{
 			OnCreated();
 		}

@@ -1,0 +1,52 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using Killboard.Models;
+using KillParser;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Killboard.Tests
+{
+    public class KillRepositoryTests
+    {
+        private static int WeekOf(DateTime day)
+        {
+            return new CultureInfo("en-US").Calendar.GetWeekOfYear(day, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Sunday);
+        }
+
+        [Fact]
+        public void TopKillersAndLosersOfThisWeek()
+        {
+            DateTime t = ekbCalendar.GetBeginningofCurrentWeek().AddHours(1);
+            Mails.Save(t, "Weekly Prey One", "Weekly Enemy Corp", "Rifter", "Weekly Ace", "Sample Corp");
+            Mails.Save(t.AddMinutes(1), "Weekly Prey Two", "Weekly Enemy Corp", "Osprey", "Weekly Ace", "Sample Corp");
+            Mails.Save(t.AddMinutes(2), "Weekly Loser", "Sample Corp", "Merlin", "Weekly Hunter", "Weekly Enemy Corp");
+            Mails.Save(t.AddDays(-7), "Weekly Old Prey", "Weekly Enemy Corp", "Rifter", "Weekly Ace", "Sample Corp");
+
+            KillRepository kr = new KillRepository();
+            var killers = kr.GetTopKillersForWeek().ToList();
+            Assert.Equal(2, killers.Single(w => w.PilotName.Trim() == "Weekly Ace").KillLossTotal);
+            Assert.DoesNotContain(killers, w => w.PilotName.Trim() == "Weekly Hunter");
+
+            var losers = kr.GetTopLosersForWeek().ToList();
+            Assert.Equal(1, losers.Single(w => w.PilotName.Trim() == "Weekly Loser").KillLossTotal);
+            Assert.DoesNotContain(losers, w => w.PilotName.Trim() == "Weekly Prey One");
+        }
+
+        [Fact]
+        public void SumKillsByShipTellsKillsFromLosses()
+        {
+            DateTime wednesday = new DateTime(2025, 6, 11, 12, 0, 0);
+            Mails.Save(wednesday, "Sum Prey", "Sum Enemy Corp", "Rifter", "Sum Ace", "Sample Corp");
+            Mails.Save(wednesday.AddHours(1), "Sum Loser", "Sample Corp", "Osprey", "Sum Hunter", "Sum Enemy Corp");
+
+            var sums = new KillRepository().SumKillsByShip(WeekOf(wednesday), 2025).ToDictionary(s => s.CatName);
+            Assert.Equal(1, sums["Frigate"].Kills);
+            Assert.Equal(0, sums["Frigate"].Losses);
+            Assert.Equal(0, sums["Cruiser"].Kills);
+            Assert.Equal(1, sums["Cruiser"].Losses);
+        }
+    }
+}
