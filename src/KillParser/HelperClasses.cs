@@ -11,18 +11,18 @@ namespace KillParser
     public static class ekbCalendar
     {
         /// <summary>
-        /// Finds the Thursday on or after 1 January, moves forward week weeks, then steps back to
-        /// the Sunday on or before that. For 2009 with week 0: 1 January is a Thursday, so the
-        /// result is Sunday 28 December 2008.
+        /// Finds the Wednesday on or after 1 January, moves forward week weeks, then steps back to
+        /// the Sunday on or before that. For 2009 with week 0: the first Wednesday is 7 January, so
+        /// the result is Sunday 4 January 2009.
         /// </summary>
         public static DateTime GetBeginningDate(int week, int year)
         {
             DateTime startOfFirstWeek = new DateTime(year, 1, 1);
 
-            while (startOfFirstWeek.DayOfWeek != DayOfWeek.Thursday)
+            while (startOfFirstWeek.DayOfWeek != DayOfWeek.Wednesday)
                 startOfFirstWeek = startOfFirstWeek.Add(new TimeSpan(1, 0, 0, 0));
 
-            // Stepping from a Thursday keeps the date inside the target week, so walking back
+            // Stepping from a Wednesday keeps the date inside the target week, so walking back
             // always lands on that week's Sunday.
             startOfFirstWeek = startOfFirstWeek.Add(new TimeSpan(week * 7, 0, 0, 0));
 
@@ -43,8 +43,6 @@ namespace KillParser
             // under.
             CultureInfo ciCurr = new CultureInfo("en-US");
             
-            // Uses the UTC date, while GetBeginningofCurrentWeek takes the year from local time;
-            // near New Year the two can disagree.
             int weekNum = ciCurr.Calendar.GetWeekOfYear(DateTime.Now.ToUniversalTime(),
                                                             CalendarWeekRule.FirstFourDayWeek,
                                                             DayOfWeek.Sunday);
@@ -60,7 +58,7 @@ namespace KillParser
         {
             int currentWeek = GetCurrentWeek();
             // The result has no time part, so it is midnight on the week's Sunday.
-            return GetBeginningDate(currentWeek, DateTime.Now.Year);
+            return GetBeginningDate(currentWeek, DateTime.Now.ToUniversalTime().Year);
         }
 
     }

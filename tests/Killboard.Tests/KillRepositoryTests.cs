@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using Killboard.Models;
 using KillParser;
@@ -11,11 +10,6 @@ namespace Killboard.Tests
 {
     public class KillRepositoryTests
     {
-        private static int WeekOf(DateTime day)
-        {
-            return new CultureInfo("en-US").Calendar.GetWeekOfYear(day, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Sunday);
-        }
-
         [Fact]
         public void TopKillersAndLosersOfThisWeek()
         {
@@ -42,7 +36,7 @@ namespace Killboard.Tests
             Mails.Save(wednesday, "Sum Prey", "Sum Enemy Corp", "Rifter", "Sum Ace", "Sample Corp");
             Mails.Save(wednesday.AddHours(1), "Sum Loser", "Sample Corp", "Osprey", "Sum Hunter", "Sum Enemy Corp");
 
-            var sums = new KillRepository().SumKillsByShip(WeekOf(wednesday), 2025).ToDictionary(s => s.CatName);
+            var sums = new KillRepository().SumKillsByShip(CalendarTests.WeekOf(wednesday), 2025).ToDictionary(s => s.CatName);
             Assert.Equal(1, sums["Frigate"].Kills);
             Assert.Equal(0, sums["Frigate"].Losses);
             Assert.Equal(0, sums["Cruiser"].Kills);

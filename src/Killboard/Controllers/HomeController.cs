@@ -14,8 +14,9 @@ namespace Killboard.Controllers
             // Summing kills by ship this week
 
             CultureInfo ci = new CultureInfo("en-US");
-            int weekNumber = ci.Calendar.GetWeekOfYear(DateTime.Now.ToUniversalTime(), CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Sunday);
-            var k = kr.SumKillsByShip(weekNumber, DateTime.Now.Year);
+            DateTime now = DateTime.Now.ToUniversalTime();
+            int weekNumber = ci.Calendar.GetWeekOfYear(now, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Sunday);
+            var k = kr.SumKillsByShip(weekNumber, now.Year);
             ViewData["killsByShip"] = k;
 
             // Showing recent kills as well

@@ -608,10 +608,10 @@ namespace Killboard.Models
 
             week--;
             DateTime start = ekbCalendar.GetBeginningDate(week, year);
-            DateTime end = start.Add(new TimeSpan(6, 0, 0, 0));
+            DateTime end = start.Add(new TimeSpan(7, 0, 0, 0));
 
             var results = from c in dc.ekbKills
-                          where (c.KillTimeUTC >= start) && (c.KillTimeUTC <= end)
+                          where (c.KillTimeUTC >= start) && (c.KillTimeUTC < end)
                           select c;
             return results;
         }
