@@ -200,3 +200,27 @@ CREATE VIEW ekbCorpView AS
     SELECT __ID AS corpid, CorpName AS corpname FROM ekbPlayerCorps
     UNION ALL
     SELECT itemID, itemName FROM eveNames WHERE groupID = 2;
+
+-- The users of Mono's SqliteMembershipProvider, the membership provider that Web.config names.
+CREATE TABLE Users (
+    pId char(36) NOT NULL PRIMARY KEY,
+    Username varchar(255) NOT NULL,
+    ApplicationName varchar(255) NOT NULL,
+    Email varchar(128),
+    Comment varchar(255),
+    Password varchar(128) NOT NULL,
+    PasswordQuestion varchar(255),
+    PasswordAnswer varchar(255),
+    IsApproved bit,
+    LastActivityDate datetime,
+    LastLoginDate datetime,
+    LastPasswordChangedDate datetime,
+    CreationDate datetime,
+    IsOnLine bit,
+    IsLockedOut bit,
+    LastLockedOutDate datetime,
+    FailedPasswordAttemptCount int,
+    FailedPasswordAttemptWindowStart datetime,
+    FailedPasswordAnswerAttemptCount int,
+    FailedPasswordAnswerAttemptWindowStart datetime
+);
