@@ -166,11 +166,12 @@ namespace SqlServerStandIn
         }
 
         private static readonly Regex Top = new Regex(@"\bSELECT\s+TOP\s*\(?\s*(\d+)\s*\)?\s", RegexOptions.IgnoreCase);
+        private static readonly Regex Convert = new Regex(@"\bCONVERT\s*\(\s*(\w+(?:\s*\(\s*\d+\s*(?:,\s*\d+\s*)?\))?)\s*,", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// T-SQL into SQLite: no dbo schema, TOP (n) as LIMIT n at the end of the same SELECT,
-        /// SCOPE_IDENTITY() as last_insert_rowid(), and an INSERT followed on the next line by its
-        /// identity SELECT made two statements.
+        /// SCOPE_IDENTITY() as last_insert_rowid(), CONVERT(type, x) as CAST(x AS type), and an
+        /// INSERT followed on the next line by its identity SELECT made two statements.
         /// </summary>
         public static string Rewrite(string sql)
         {
@@ -178,20 +179,35 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"CONVERT\s*\(\s*Int\s*,\s*SCOPE_IDENTITY\(\)\s*\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"(\bINSERT\b[^;]*?)\r?\n(\s*SELECT\b)", "$1;\n$2", RegexOptions.IgnoreCase);
             Match m;
+            while ((m = Convert.Match(sql)).Success)
+            {
+                int start = m.Index + m.Length, end = End(sql, start);
+                sql = sql.Substring(0, m.Index) + "CAST(" + sql.Substring(start, end - start).Trim()
+                    + " AS " + m.Groups[1].Value + sql.Substring(end);
+            }
             while ((m = Top.Match(sql)).Success)
             {
-                string rest = sql.Substring(m.Index + m.Length);
-                int depth = 0, end = rest.Length;
-                for (int i = 0; i < rest.Length && end == rest.Length; i++)
-                {
-                    if (rest[i] == '(') depth++;
-                    else if (rest[i] == ')' && depth-- == 0) end = i;
-                    else if (rest[i] == ';' && depth == 0) end = i;
-                }
-                sql = sql.Substring(0, m.Index) + "SELECT " + rest.Substring(0, end).TrimEnd()
-                    + " LIMIT " + m.Groups[1].Value + rest.Substring(end);
+                int start = m.Index + m.Length, end = End(sql, start);
+                sql = sql.Substring(0, m.Index) + "SELECT " + sql.Substring(start, end - start).TrimEnd()
+                    + " LIMIT " + m.Groups[1].Value + sql.Substring(end);
             }
             return sql;
+        }
+
+        /// <summary>
+        /// Where the expression that starts at from ends: at the first ')' that closes a bracket
+        /// opened before it, the first ';' outside brackets, or the end of the text.
+        /// </summary>
+        private static int End(string sql, int from)
+        {
+            int depth = 0;
+            for (int i = from; i < sql.Length; i++)
+            {
+                if (sql[i] == '(') depth++;
+                else if (sql[i] == ')' && depth-- == 0) return i;
+                else if (sql[i] == ';' && depth == 0) return i;
+            }
+            return sql.Length;
         }
     }
 }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Killboard.MvcApplication" Language="C#" %>
