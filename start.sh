@@ -8,9 +8,11 @@ cd "$(dirname "$0")"
 root=${KILLBOARD_ROOT:-$PWD/src/Killboard}
 port=${KILLBOARD_PORT:-8080}
 fastcgi=${KILLBOARD_FASTCGI_PORT:-9000}
+api=${EVEAPI_PORT:-8081}
 
 dotnet build src/Killboard -c Release -nologo -v quiet -clp:ErrorsOnly
 dotnet build stubs/SqlServerStandIn -c Release -nologo -v quiet -clp:ErrorsOnly
+dotnet build stubs/EveApi -c Release -nologo -v quiet -clp:ErrorsOnly
 
 mkdir -p "$root/App_Data"
 [ -f "$root/App_Data/killboard.db" ] || cat db/schema.sql db/sample.sql | sqlite3 "$root/App_Data/killboard.db"
@@ -22,5 +24,6 @@ trap 'kill $(jobs -p) 2>/dev/null; wait; rm -rf "$run"' EXIT INT TERM
 
 MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$root" /socket=tcp:127.0.0.1:"$fastcgi" &
 nginx -c "$run/nginx.conf" &
+mono stubs/EveApi/bin/EveApi.exe "$api" stubs/EveApi/KillLog.xml &
 echo "The killboard is at http://127.0.0.1:$port/"
 wait

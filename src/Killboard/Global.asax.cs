@@ -46,6 +46,7 @@ namespace Killboard
         {
             Debug.WriteLine(DateTime.Now.ToLongTimeString());
                 AddTask(k, Convert.ToInt32(v) );
+            new KillMailXmlParser().ParseXML(EveAPI.GetKillsXml());
         }
     }
 }

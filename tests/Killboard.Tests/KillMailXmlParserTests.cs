@@ -7,7 +7,7 @@ namespace Killboard.Tests
 {
     public class KillMailXmlParserTests
     {
-        private static string Row(string time, string victim)
+        internal static string Row(string time, string victim)
         {
             return @"<row killID=""7001"" solarSystemID=""30002510"" killTime=""" + time + @""" moonID=""0"">
   <victim characterID=""9001"" characterName=""" + victim + @""" corporationID=""98001"" corporationName=""Xml Enemy Corp"" allianceID=""0"" allianceName="""" damageTaken=""1500"" shipTypeID=""603"" />
@@ -22,12 +22,16 @@ namespace Killboard.Tests
 </row>";
         }
 
+        internal static string Log(string rows)
+        {
+            return @"<?xml version=""1.0"" encoding=""UTF-8""?><eveapi version=""2""><result><rowset name=""kills"">" + rows + "</rowset></result></eveapi>";
+        }
+
         [Fact]
         public void KillLogIsAddedThenSkipped()
         {
-            string xml = @"<?xml version=""1.0"" encoding=""UTF-8""?><eveapi version=""2""><result><rowset name=""kills"">"
-                + Row("2026-05-21 10:00:00", "Xml Victim") + Row("2026-05-21 11:00:00", "Xml Other Victim")
-                + Row("2026-05-21 12:00:00", "") + "</rowset></result></eveapi>";
+            string xml = Log(Row("2026-05-21 10:00:00", "Xml Victim") + Row("2026-05-21 11:00:00", "Xml Other Victim")
+                + Row("2026-05-21 12:00:00", ""));
             DateTime first = new DateTime(2026, 5, 21, 10, 0, 0);
 
             KMParseResults results = new KillMailXmlParser().ParseXML(xml);

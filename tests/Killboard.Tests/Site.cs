@@ -42,6 +42,15 @@ namespace Killboard.Tests
             return Read(client.GetAsync(path).Result);
         }
 
+        /// <summary>
+        /// A request from a visitor with no session.
+        /// </summary>
+        public static Page GetAsStranger(string path)
+        {
+            using (HttpClient stranger = new HttpClient { BaseAddress = client.BaseAddress })
+                return Read(stranger.GetAsync(path).Result);
+        }
+
         public static Page Post(string path, params string[] fields)
         {
             var values = new List<KeyValuePair<string, string>>();

@@ -3,13 +3,14 @@ using System.Linq;
 using System.Text;
 using System.Net;
 using System.IO;
+using System.Configuration;
 
 namespace Killboard.Models
 {
     public class EveAPI
     {
 
-        private const String apiRoot = "http://api.eve-online.com";
+        private static readonly String apiRoot = ConfigurationManager.AppSettings["EveApiRoot"] ?? "http://api.eve-online.com";
         private const String killRequest = "/corp/KillLog.xml.aspx";
 
         public static String GetKillsXml()
