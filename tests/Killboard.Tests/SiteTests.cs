@@ -106,9 +106,9 @@ namespace Killboard.Tests
             Site.Post("/Kill/PostMail", "KMText", Mails.Text(new System.DateTime(2026, 4, 4, 4, 4, 4), "Corp Loser", "Sample Corp", "Merlin", "Corp Hunter", "Hunter Corp"),
                 "postingPass", "postpass");
             int id = Site.WebKill;
-            string kills = Shows("/Kill/CorpKillLoss?showKills=true", "Web Victim");
+            string kills = Shows("/Kill/CorpKillLoss?showKills=True", "<h2>Corp kills</h2>", "Web Victim");
             Assert.DoesNotContain("Corp Loser", kills);
-            string losses = Shows("/Kill/CorpKillLoss?showKills=false", "Corp Loser");
+            string losses = Shows("/Kill/CorpKillLoss?showKills=False", "<h2>Corp losses</h2>", "Corp Loser");
             Assert.DoesNotContain("Web Victim", losses);
             Assert.Matches(@"Frigate</a></td>\s*<td>\d+</td>\s*<td>[1-9]", losses);
         }
