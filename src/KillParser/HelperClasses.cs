@@ -57,8 +57,11 @@ namespace KillParser
         public static DateTime GetBeginningofCurrentWeek()
         {
             int currentWeek = GetCurrentWeek();
+            DateTime now = DateTime.Now.ToUniversalTime();
+            // The first days of January can still be in last year's final week (52 or 53).
+            int year = (now.Month == 1 && currentWeek > 50) ? now.Year - 1 : now.Year;
             // The result has no time part, so it is midnight on the week's Sunday.
-            return GetBeginningDate(currentWeek, DateTime.Now.ToUniversalTime().Year);
+            return GetBeginningDate(currentWeek, year);
         }
 
     }

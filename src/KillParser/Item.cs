@@ -7,7 +7,7 @@ namespace KillParser
     public class Item
     {
         private string itemName;
-        private short itemQty;
+        private int itemQty;
         private bool inCargo;
         private bool wasDestroyed;
         /// <summary>
@@ -21,7 +21,7 @@ namespace KillParser
             set { itemName = value; }
         }
 
-        public short ItemQty
+        public int ItemQty
         {
             get { return itemQty; }
             set { itemQty = value; }

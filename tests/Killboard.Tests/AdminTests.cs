@@ -8,10 +8,15 @@ namespace Killboard.Tests
 {
     public class AdminTests
     {
+        private static string[] Config(string postingPassword)
+        {
+            return new[] { "PostingPassword", postingPassword, "AdminPassword", "adminpass", "ApiRetrievalUser", "12345",
+                "ApiRetrievalKey", "samplekey", "ApiCharacterNumber", "67890", "OwningCorpID", "1", "bannerPath", "~Content/Banners/blank.png" };
+        }
+
         private static Site.Page SaveConfig(string postingPassword)
         {
-            return Site.Post("/Admin/EditConfig", "PostingPassword", postingPassword, "AdminPassword", "adminpass", "ApiRetrievalUser", "12345",
-                "ApiRetrievalKey", "samplekey", "ApiCharacterNumber", "67890", "OwningCorpID", "1", "bannerPath", "~Content/Banners/blank.png");
+            return Site.Post("/Admin/EditConfig", Config(postingPassword));
         }
 
         [Fact]
@@ -19,6 +24,9 @@ namespace Killboard.Tests
         {
             Assert.EndsWith("/Admin/SignIn", Site.GetAsStranger("/Admin/EditConfig").Path);
             Assert.EndsWith("/Admin/SignIn", Site.GetAsStranger("/Admin").Path);
+            Site.Page refused = Site.PostAsStranger("/Admin/EditConfig", Config("postpass"));
+            Assert.EndsWith("/Admin/SignIn", refused.Path);
+            Assert.DoesNotContain("Data Saved.", refused.Html);
 
             Assert.Contains("Invalid password.", Site.Post("/Admin/SignIn", "adminPassword", "wrong").Html);
             Site.Page page = Site.Post("/Admin/SignIn", "adminPassword", "adminpass");
@@ -70,12 +78,18 @@ namespace Killboard.Tests
             Assert.Contains("/Test/SubmitXml", Site.Get("/Test/XMLTest").Html);
             Assert.Equal(HttpStatusCode.OK, Site.Get("/Test/PositionTest").Status);
 
-            Site.Page page = Site.Post("/Test/Submit", "KMText", Mails.Text(new DateTime(2026, 1, 7, 7, 7, 7), "Pasted Victim", "Pasted Corp", "Merlin", "Pasted Killer", "Sample Corp"));
+            string mail = Mails.Text(new DateTime(2026, 1, 7, 7, 7, 7), "Pasted Victim", "Pasted Corp", "Merlin", "Pasted Killer", "Sample Corp");
+            Site.Page page = Site.Post("/Test/Submit", "KMText", mail, "postingPass", "wrong");
+            Assert.EndsWith("/Test/Submit", page.Path);
+            Assert.Contains("Invalid posting password.", page.Html);
+            page = Site.Post("/Test/Submit", "KMText", mail, "postingPass", "postpass");
             Assert.Matches(@"/Kill/KillDisplay2/\d+$", page.Path);
             Assert.Contains("Pasted Victim", page.Html);
 
-            page = Site.Post("/Test/SubmitXml", "KMXml", KillMailXmlParserTests.Log(KillMailXmlParserTests.Row("2026-01-08 08:08:08", "Pasted Xml Victim")
-                + KillMailXmlParserTests.Row("2026-01-08 09:09:09", "")));
+            string xml = KillMailXmlParserTests.Log(KillMailXmlParserTests.Row("2026-01-08 08:08:08", "Pasted Xml Victim")
+                + KillMailXmlParserTests.Row("2026-01-08 09:09:09", ""));
+            Assert.Contains("Invalid posting password.", Site.Post("/Test/SubmitXml", "KMXml", xml, "postingPass", "wrong").Html);
+            page = Site.Post("/Test/SubmitXml", "KMXml", xml, "postingPass", "postpass");
             Assert.Contains("Added (1)", page.Html);
             Assert.Contains("2026-01-08 09:09:09: Kill 2026-01-08 09:09:09 had a blank pilot name.", page.Html);
         }

@@ -48,6 +48,20 @@ namespace Killboard.Tests
         }
 
         [Fact]
+        public void MailWithUnknownNamesBigStacksAndNoClosingBlankLineIsSavedWhole()
+        {
+            KillMail mail = new KillMail();
+            mail.Parse(Mails.Text(new DateTime(2026, 5, 22, 12, 0, 0), "Odd Victim", "Odd Enemy Corp", "Mystery Hull", "Odd Killer", "Sample Corp")
+                .Replace("Archangels\nDamage Done: 500\n\n", "Unknown Pirates\nDamage Done: 500\n")
+                .Replace("Qty: 100", "Qty: 40000"));
+
+            ekbKill kill = new KillRepository().GetKill(mail.SaveKill());
+            Assert.Null(kill.VictimShipID);
+            Assert.Null(kill.ekbInvolveds.Single(i => i.isNPC).CorpID);
+            Assert.Equal(40000, kill.ekbItemDrops.Single(i => i.CargoFlag).itemQty);
+        }
+
+        [Fact]
         public void MalformedMailIsNotSaved()
         {
             int before = new KillsDataContext().ekbKills.Count();

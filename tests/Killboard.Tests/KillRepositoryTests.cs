@@ -30,6 +30,19 @@ namespace Killboard.Tests
         }
 
         [Fact]
+        public void SumPilotKillsByShipCountsTheGivenKills()
+        {
+            int first = Mails.Save(new DateTime(2025, 7, 1, 12, 0, 0), "Pilot Sum Prey One", "Pilot Sum Enemy Corp", "Rifter", "Pilot Sum Ace", "Sample Corp");
+            Mails.Save(new DateTime(2025, 7, 2, 12, 0, 0), "Pilot Sum Prey Two", "Pilot Sum Enemy Corp", "Rifter", "Pilot Sum Ace", "Sample Corp");
+
+            KillRepository kr = new KillRepository();
+            int pilotID = kr.FindPilot("Pilot Sum Ace").Value;
+            IQueryable<ekbKill> kills = kr.GetKillsAndLossesForPilot(pilotID);
+            Assert.Equal(2, kr.SumPilotKillsByShip(kills, pilotID).Single(s => s.CatName == "Frigate").Kills);
+            Assert.Equal(1, kr.SumPilotKillsByShip(kills.Where(k => k.__ID == first), pilotID).Single(s => s.CatName == "Frigate").Kills);
+        }
+
+        [Fact]
         public void SumKillsByShipTellsKillsFromLosses()
         {
             DateTime wednesday = new DateTime(2025, 6, 11, 12, 0, 0);

@@ -51,12 +51,26 @@ namespace Killboard.Tests
                 return Read(stranger.GetAsync(path).Result);
         }
 
-        public static Page Post(string path, params string[] fields)
+        private static FormUrlEncodedContent Form(string[] fields)
         {
             var values = new List<KeyValuePair<string, string>>();
             for (int i = 0; i < fields.Length; i += 2)
                 values.Add(new KeyValuePair<string, string>(fields[i], fields[i + 1]));
-            return Read(client.PostAsync(path, new FormUrlEncodedContent(values)).Result);
+            return new FormUrlEncodedContent(values);
+        }
+
+        public static Page Post(string path, params string[] fields)
+        {
+            return Read(client.PostAsync(path, Form(fields)).Result);
+        }
+
+        /// <summary>
+        /// A form posted by a visitor with no session.
+        /// </summary>
+        public static Page PostAsStranger(string path, params string[] fields)
+        {
+            using (HttpClient stranger = new HttpClient { BaseAddress = client.BaseAddress })
+                return Read(stranger.PostAsync(path, Form(fields)).Result);
         }
 
         private static Lazy<int> webKill = new Lazy<int>(() =>

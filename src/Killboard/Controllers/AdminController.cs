@@ -62,6 +62,10 @@ namespace Killboard.Controllers
         public ActionResult EditConfig(ekbConfig config)
         {
             KillRepository kr = new KillRepository();
+            if (!kr.CheckAdminPassword((String)Session[STR_AdminPassword]))
+            {
+                return RedirectToAction("SignIn");
+            }
             config.configActive = true;
             kr.DeactivateConfigs();
             kr.SaveNewConfig(config);

@@ -25,6 +25,12 @@ namespace Killboard.Controllers
             Models.KillMail newMail = new Models.KillMail();
             String mailText = fc["KMText"];
 
+            if (!new Models.KillRepository().CheckPassword(fc["postingPass"]))
+            {
+                ViewData.ModelState.AddModelError("postingPass", "Invalid posting password.");
+                return View("KMEnter");
+            }
+
             newMail.Parse(mailText);
 
             int killID = newMail.SaveKill();
@@ -37,6 +43,11 @@ namespace Killboard.Controllers
         public ActionResult SubmitXml(FormCollection fc)
         {
             String mailText = fc["KMXml"];
+            if (!new Models.KillRepository().CheckPassword(fc["postingPass"]))
+            {
+                ViewData.ModelState.AddModelError("postingPass", "Invalid posting password.");
+                return View("XMLTest");
+            }
             Models.KillMailXmlParser mxl = new Models.KillMailXmlParser();
             Models.KMParseResults parseresults = mxl.ParseXML(mailText);
 

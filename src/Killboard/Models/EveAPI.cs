@@ -20,6 +20,9 @@ namespace Killboard.Models
             ekbConfig config = repit.GetConfiguration();
 
             Byte[] inputBytes = new Byte[8192];
+            // The API answers in UTF-8; one decoder keeps a character split across two reads whole.
+            Decoder utf8 = Encoding.UTF8.GetDecoder();
+            Char[] inputChars = new Char[Encoding.UTF8.GetMaxCharCount(inputBytes.Length)];
             
             String characterNumber = config.ApiCharacterNumber.ToString();
             
@@ -48,11 +51,12 @@ namespace Killboard.Models
                 bytesRead = streamIn.Read(inputBytes, 0, inputBytes.Length);
                 if (bytesRead != 0)
                 {
-                    result = Encoding.ASCII.GetString(inputBytes, 0, bytesRead);
+                    result = new String(inputChars, 0, utf8.GetChars(inputBytes, 0, bytesRead, inputChars, 0));
                     xmlBuilder.Append(result);
                 }
             }
             while (bytesRead > 0);
+            response.Close();
 
             return xmlBuilder.ToString();
         }

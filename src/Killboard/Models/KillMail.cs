@@ -148,7 +148,7 @@ namespace Killboard.Models
             this.victim.Ship = rawobj["destroyed"];
             this.victim.DamageTakenOrDone = Convert.ToInt32(rawobj["damage taken"]);
             this.fightSystem.Name = rawobj["system"];
-            this.fightSystem.SecStatus = (float)Convert.ToDouble(rawobj["security"]);
+            this.fightSystem.SecStatus = (float)Convert.ToDouble(rawobj["security"], System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private void ParseDate(StringReader sr)
@@ -202,6 +202,8 @@ namespace Killboard.Models
                 buffer = sr.ReadLine();
             }
 
+            if (rawobj.Count > 0)
+                rawobjs.Add(rawobj);
 
             foreach (Dictionary<String, String> robj in rawobjs)
             {
@@ -210,7 +212,7 @@ namespace Killboard.Models
                 p.CorpName = this.GetSafeString(robj, "corp");
                 p.DamageTakenOrDone = Convert.ToInt32(this.GetSafeString(robj, "damage done"));
                 p.Faction = this.GetSafeString(robj, "faction");
-                p.SecStatus = (float)Convert.ToDouble(this.GetSafeString(robj, "security"));
+                p.SecStatus = (float)Convert.ToDouble(this.GetSafeString(robj, "security"), System.Globalization.CultureInfo.InvariantCulture);
                 p.Ship = this.GetSafeString(robj, "ship");
                 p.Weapon = this.GetSafeString(robj, "weapon");
 
@@ -221,7 +223,7 @@ namespace Killboard.Models
                 //the parsing. 
                 if (tempName.Contains("(laid the final blow)"))
                 {
-                    tempName = tempName.Replace("(laid the final blow)", "");
+                    tempName = tempName.Replace("(laid the final blow)", "").Trim();
                     p.LaidTheFinalBlow = true;
                 }
 
@@ -345,7 +347,7 @@ namespace Killboard.Models
             if (splitString.Length > 1)
             {
                 String qty = splitString[1].ToLower().Replace("qty:", "").Trim();
-                currentItem.ItemQty = Convert.ToInt16(qty);
+                currentItem.ItemQty = Convert.ToInt32(qty);
             }
             else
             {
@@ -389,7 +391,8 @@ namespace Killboard.Models
                 pilotID = m_rep.AddPilot(this.victim.Name, this.victim.PilotID);
 
             this.victim.PilotID = pilotID;
-            this.victim.ShipID = m_rep.FindItem(this.victim.Ship).typeID;
+            invType ship = m_rep.FindItem(this.victim.Ship);
+            this.victim.ShipID = ship == null ? (short?)null : ship.typeID;
 
             foreach (KillParser.Pilot p in this.involved)
             {
@@ -430,7 +433,8 @@ namespace Killboard.Models
                     p.PilotID = m_rep.FindItem(p.Name).typeID;
                     p.WeaponID = (short?)m_rep.FindItem(p.Weapon).typeID;
                     p.ShipID = p.WeaponID;
-                    p.CorpID = m_rep.FindNPCCorp(p.CorpName).__ID;
+                    corp = m_rep.FindNPCCorp(p.CorpName);
+                    p.CorpID = corp == null ? (int?)null : corp.__ID;
                 }
 
             }

@@ -189,7 +189,7 @@ namespace Killboard.Models
                 catch (Exception e)
                 {
                     retKmpr.KMsInError.Add(kKillTime);
-                    retKmpr.errors.Add(kKillTime, e);
+                    retKmpr.errors[kKillTime] = e;
                 }
 
             }

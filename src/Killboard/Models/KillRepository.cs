@@ -20,7 +20,7 @@ namespace Killboard.Models
         }
         ~KillRepository()
         {
-            Debug.WriteLine(dc.Log.ToString());
+            Debug.WriteLine(dc.Log == null ? null : dc.Log.ToString());
         }
 
         public KillRepository(string connectionString)
@@ -114,7 +114,8 @@ namespace Killboard.Models
                          where p.__ID == pilotNumber
                          select p;
             ekbPilot pilot = pilots.First();
-            pilot.eveID = eveID;
+            if (eveID != null)
+                pilot.eveID = eveID;
             dc.SubmitChanges();
         }
 
@@ -797,7 +798,7 @@ namespace Killboard.Models
 
                 int losses = resultLosses.Count();
 
-                var resultKills = from c in dc.ekbKills
+                var resultKills = from c in killQuery
                                   join involved in dc.ekbInvolveds on c.__ID equals involved.KillID
                                   where (c.invType.invGroup.groupID == shipType.groupID &&
                                          involved.PilotID == pilotID)
@@ -898,7 +899,7 @@ namespace Killboard.Models
                 );
 
             //log of the last query for debugging.
-           string log = dc.Log.ToString();
+           string log = dc.Log == null ? null : dc.Log.ToString();
 
             return groups.OrderByDescending(c => c.KillLossTotal).Take(10);
 

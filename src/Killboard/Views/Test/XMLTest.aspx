@@ -4,6 +4,7 @@
     <h2>Test: paste API XML</h2>
     <% using (Html.BeginForm("SubmitXml", "Test")) { %>
         <p><%= Html.TextArea("KMXml", "", 20, 80, null) %></p>
+        <p>Posting password: <%= Html.Password("postingPass") %> <%= Html.ValidationMessage("postingPass") %></p>
         <input type="submit" value="Submit" />
     <% } %>
 </asp:Content>
