@@ -57,11 +57,17 @@ namespace KillParser
         public static DateTime GetBeginningofCurrentWeek()
         {
             int currentWeek = GetCurrentWeek();
-            DateTime now = DateTime.Now.ToUniversalTime();
-            // The first days of January can still be in last year's final week (52 or 53).
-            int year = (now.Month == 1 && currentWeek > 50) ? now.Year - 1 : now.Year;
             // The result has no time part, so it is midnight on the week's Sunday.
-            return GetBeginningDate(currentWeek, year);
+            return GetBeginningDate(currentWeek, GetYearOfWeek(DateTime.Now.ToUniversalTime(), currentWeek));
+        }
+
+        /// <summary>
+        /// The year that day's week number (0- or 1-based) counts in: the first days of January can
+        /// still be in last year's final week (52 or 53).
+        /// </summary>
+        public static int GetYearOfWeek(DateTime day, int week)
+        {
+            return (day.Month == 1 && week > 50) ? day.Year - 1 : day.Year;
         }
 
     }

@@ -16,9 +16,7 @@ namespace Killboard.Controllers
             CultureInfo ci = new CultureInfo("en-US");
             DateTime now = DateTime.Now.ToUniversalTime();
             int weekNumber = ci.Calendar.GetWeekOfYear(now, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Sunday);
-            // The first days of January can still be in last year's final week (52 or 53).
-            int year = (now.Month == 1 && weekNumber > 50) ? now.Year - 1 : now.Year;
-            var k = kr.SumKillsByShip(weekNumber, year);
+            var k = kr.SumKillsByShip(weekNumber, KillParser.ekbCalendar.GetYearOfWeek(now, weekNumber));
             ViewData["killsByShip"] = k;
 
             // Showing recent kills as well

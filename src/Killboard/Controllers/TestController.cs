@@ -25,11 +25,8 @@ namespace Killboard.Controllers
             Models.KillMail newMail = new Models.KillMail();
             String mailText = fc["KMText"];
 
-            if (!new Models.KillRepository().CheckPassword(fc["postingPass"]))
-            {
-                ViewData.ModelState.AddModelError("postingPass", "Invalid posting password.");
+            if (!CheckPostingPassword(fc))
                 return View("KMEnter");
-            }
 
             newMail.Parse(mailText);
 
@@ -43,11 +40,8 @@ namespace Killboard.Controllers
         public ActionResult SubmitXml(FormCollection fc)
         {
             String mailText = fc["KMXml"];
-            if (!new Models.KillRepository().CheckPassword(fc["postingPass"]))
-            {
-                ViewData.ModelState.AddModelError("postingPass", "Invalid posting password.");
+            if (!CheckPostingPassword(fc))
                 return View("XMLTest");
-            }
             Models.KillMailXmlParser mxl = new Models.KillMailXmlParser();
             Models.KMParseResults parseresults = mxl.ParseXML(mailText);
 
@@ -57,6 +51,17 @@ namespace Killboard.Controllers
         public ActionResult XMLTest()
         {
             return View("XMLTest");
+        }
+
+        /// <summary>
+        /// Checks the posting password sent with the form, and marks the form when it is wrong.
+        /// </summary>
+        private bool CheckPostingPassword(FormCollection fc)
+        {
+            if (new Models.KillRepository().CheckPassword(fc["postingPass"]))
+                return true;
+            ViewData.ModelState.AddModelError("postingPass", "Invalid posting password.");
+            return false;
         }
 
     }
