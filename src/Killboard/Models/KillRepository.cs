@@ -15,8 +15,7 @@ namespace Killboard.Models
         public KillRepository()
         {
             dc = new KillsDataContext();
-            StringWriter sw = new StringWriter();
-            dc.Log = sw;
+            dc.Log = new StringWriter();
         }
         ~KillRepository()
         {
@@ -65,15 +64,15 @@ namespace Killboard.Models
         private int? FindCorp(string corpName)
         {
             //look up the corp by name
-            var pilots = from c in dc.ekbPlayerCorps
-                         where c.CorpName == corpName
-                         select c;
+            var corps = from c in dc.ekbPlayerCorps
+                        where c.CorpName == corpName
+                        select c;
 
-            if (pilots.Count() == 0)
+            if (corps.Count() == 0)
             {
                 return null;
             }
-            return pilots.First().__ID;
+            return corps.First().__ID;
 
         }
 
@@ -103,10 +102,10 @@ namespace Killboard.Models
         }
 
         /// <summary>
-        /// Validates the ECC Number and updates it as necessary
+        /// Validates the pilot's game ID and updates it as necessary
         /// </summary>
         /// <param name="pilotNumber">The pilot's nubmer in the database</param>
-        /// <param name="eveID">The New ECC Number</param>
+        /// <param name="eveID">The new game ID</param>
         private void CheckAndUpdatePilot(int? pilotNumber, int? eveID)
         {
             //Get the pilot
@@ -142,13 +141,13 @@ namespace Killboard.Models
         /// <summary>
         /// Find a Player Corp
         /// </summary>
-        /// <param name="p"></param>
+        /// <param name="corpName"></param>
         /// <returns></returns>
-        internal ekbPlayerCorp FindPlayerCorp(string p)
+        internal ekbPlayerCorp FindPlayerCorp(string corpName)
         {
             //look up the player corp by name
             var corps = from c in dc.ekbPlayerCorps
-                        where c.CorpName == p
+                        where c.CorpName == corpName
                         select c;
 
             if (corps.Count() == 0)
@@ -161,12 +160,12 @@ namespace Killboard.Models
         /// <summary>
         /// Find an NPC Corp by name
         /// </summary>
-        /// <param name="p">the corpname to search for</param>
+        /// <param name="corpName">the corpname to search for</param>
         /// <returns>The matching corp, or null</returns>
-        internal ekbPlayerCorp FindNPCCorp(string p)
+        internal ekbPlayerCorp FindNPCCorp(string corpName)
         {
             var corps = from c in dc.eveNames
-                        where c.itemName == p
+                        where c.itemName == corpName
                         select c;
 
             if (corps.Count() == 0)
@@ -182,18 +181,18 @@ namespace Killboard.Models
         /// </summary>
         /// <param name="corpName">name of the corp</param>
         /// <returns>The corp we just made</returns>
-        public ekbPlayerCorp AddPlayerCorp(string corpName,string AllianceName)
+        public ekbPlayerCorp AddPlayerCorp(string corpName,string allianceName)
         {
             ekbPlayerCorp newCorp = new ekbPlayerCorp();
-            if (AllianceName != null && !AllianceName.Equals("none",
+            if (allianceName != null && !allianceName.Equals("none",
                                                              StringComparison.CurrentCultureIgnoreCase))
             {
-                ekbAlliance ekbAlliance = FindAlliance(AllianceName);
-                if (ekbAlliance == null)
+                ekbAlliance alliance = FindAlliance(allianceName);
+                if (alliance == null)
                 {
-                    ekbAlliance = AddAlliance(AllianceName);
+                    alliance = AddAlliance(allianceName);
                 }
-                newCorp.AllianceID = ekbAlliance.__ID;
+                newCorp.AllianceID = alliance.__ID;
             }else
             { newCorp.AllianceID = null; }
             newCorp.CorpName = corpName;
@@ -205,12 +204,12 @@ namespace Killboard.Models
         /// <summary>
         /// Find an Alliance
         /// </summary>
-        /// <param name="AllianceName">Name of the alliance you need to find</param>
-        /// <returns>The corp object or NULL</returns>
-        public ekbAlliance FindAlliance(string AllianceName)
+        /// <param name="allianceName">Name of the alliance you need to find</param>
+        /// <returns>The alliance object or NULL</returns>
+        public ekbAlliance FindAlliance(string allianceName)
         {
             var alliances = from c in dc.ekbAlliances
-                           where c.AllianceName == AllianceName
+                           where c.AllianceName == allianceName
                            select c;
             if (alliances.Count() == 0)
             {
@@ -220,30 +219,30 @@ namespace Killboard.Models
             return alliances.First();
         }
 
-        private ekbAlliance AddAlliance(string AllianceName)
+        private ekbAlliance AddAlliance(string allianceName)
         {
             ekbAlliance newAlliance = new ekbAlliance();
-            newAlliance.AllianceName = AllianceName;
+            newAlliance.AllianceName = allianceName;
             dc.ekbAlliances.InsertOnSubmit(newAlliance);
             dc.SubmitChanges();
             return newAlliance;
         }
 
-        internal invType FindItem(string p)
+        internal invType FindItem(string itemName)
         {
-            if (p == null)
+            if (itemName == null)
             {
                 return null;
             }
-            var corps = from i in dc.invTypes
-                           where i.typeName == p.Trim()
+            var items = from i in dc.invTypes
+                           where i.typeName == itemName.Trim()
                            select i;
-            if (corps.Count() == 0)
+            if (items.Count() == 0)
             {
                 return null;
 
             }
-            return corps.First();
+            return items.First();
         }
 
         internal int SaveKill(KillMail killMail)
@@ -274,7 +273,7 @@ namespace Killboard.Models
                 if (!p.IsNPC)
                 {
                     involved.AllianceID = p.AllianceID;
-                    involved.secStatus = (decimal)(float)p.SecStatus;
+                    involved.secStatus = (decimal)p.SecStatus;
                     involved.PilotID = p.PilotID.Value;
                     involved.npcID = null;
                 }
@@ -604,9 +603,6 @@ namespace Killboard.Models
         /// <returns>A IEnumable of ekbKills</returns>
         public IQueryable<ekbKill> GetKillsForWeek(int week, int year)
         {
-            System.Globalization.CultureInfo ci = new 
-                               System.Globalization.CultureInfo("en-US");
-
             week--;
             DateTime start = ekbCalendar.GetBeginningDate(week, year);
             DateTime end = start.Add(new TimeSpan(7, 0, 0, 0));
@@ -672,14 +668,14 @@ namespace Killboard.Models
 
         public string GetNPCCorp(int corpID)
         {
-            var corpname = from c in dc.ekbCorpViews
+            var corps = from c in dc.ekbCorpViews
                       where c.corpid == corpID
                       select c;
-            if (corpname.Count() == 0)
+            if (corps.Count() == 0)
             {
                 return "unknown";
             }
-            return corpname.First().corpname;
+            return corps.First().corpname;
         }
 
         /// <summary>
@@ -865,7 +861,7 @@ namespace Killboard.Models
                                       && involved.CorpID == config.OwningCorpID
                                 select involved;
 
-            var groups = joinedResults.GroupBy(kills => kills.ekbPilot.PilotName).Select(g => new WeekyTop(){
+            var groups = joinedResults.GroupBy(involved => involved.ekbPilot.PilotName).Select(g => new WeekyTop(){
                 PilotName = g.Key,
                 KillLossTotal = g.Count()}
                 );
@@ -890,16 +886,11 @@ namespace Killboard.Models
                                       && kill.VictimCorpID == config.OwningCorpID
                                 select kill;
 
-            int count = joinedResults.Count();
-
             //sets the select call to return a WeekyTop based on below.
-            var groups = joinedResults.GroupBy(losses => losses.ekbPilot.PilotName).Select(g => new WeekyTop(){
+            var groups = joinedResults.GroupBy(loss => loss.ekbPilot.PilotName).Select(g => new WeekyTop(){
                 PilotName = g.Key,
                 KillLossTotal = g.Distinct().Count()}
                 );
-
-            //log of the last query for debugging.
-           string log = dc.Log == null ? null : dc.Log.ToString();
 
             return groups.OrderByDescending(c => c.KillLossTotal).Take(10);
 
