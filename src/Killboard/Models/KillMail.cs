@@ -257,10 +257,10 @@ namespace Killboard.Models
 
         }
 
-        private String GetSafeString(Dictionary<String,String> raw, String p)
+        private String GetSafeString(Dictionary<String,String> raw, String key)
         {
-            if (raw.ContainsKey(p))
-                return raw[p];
+            if (raw.ContainsKey(key))
+                return raw[key];
             else
                 return null;
         }
@@ -279,7 +279,7 @@ namespace Killboard.Models
             if (buffer == null)
                 return;
 
-            KillRepository mrepit = new KillRepository();
+            KillRepository repository = new KillRepository();
 
             buffer = sr.ReadLine();
 
@@ -303,7 +303,7 @@ namespace Killboard.Models
                     currentItem.WasDestroyed = true;
                 }
 
-                invType resultItem = mrepit.FindItem(currentItem.ItemName);
+                invType resultItem = repository.FindItem(currentItem.ItemName);
                 if (resultItem == null)
                 {
                     this.itemsInError.Add(String.Format("Item {0} was not found.", currentItem.ItemName));
@@ -366,18 +366,18 @@ namespace Killboard.Models
                 throw new KillParser.CannotSaveException("Killmail is malformed.");
             
 
-            KillRepository m_rep = new KillRepository();
+            KillRepository repository = new KillRepository();
 
             //Data Cleanup.
-            ekbPlayerCorp corp = m_rep.FindPlayerCorp(this.victim.CorpName);
+            ekbPlayerCorp corp = repository.FindPlayerCorp(this.victim.CorpName);
 
             if (corp == null)
-                corp = m_rep.FindNPCCorp(this.victim.CorpName);
+                corp = repository.FindNPCCorp(this.victim.CorpName);
 
             if (corp == null)
-                corp = m_rep.AddPlayerCorp(this.victim.CorpName, this.victim.Alliance);
+                corp = repository.AddPlayerCorp(this.victim.CorpName, this.victim.Alliance);
 
-            ekbAlliance alliance = m_rep.FindAlliance(this.victim.Alliance);
+            ekbAlliance alliance = repository.FindAlliance(this.victim.Alliance);
 
             this.victim.CorpID = corp.__ID;
             if (alliance == null)
@@ -385,70 +385,67 @@ namespace Killboard.Models
             else
                 this.victim.AllianceID = alliance.__ID;
 
-            int? pilotID = m_rep.FindPilot(this.victim.Name);
+            int? pilotID = repository.FindPilot(this.victim.Name);
             //pilotID should only be null of this is an npc kill.
             if (pilotID == null)
-                pilotID = m_rep.AddPilot(this.victim.Name, this.victim.PilotID);
+                pilotID = repository.AddPilot(this.victim.Name, this.victim.PilotID);
 
             this.victim.PilotID = pilotID;
-            invType ship = m_rep.FindItem(this.victim.Ship);
+            invType ship = repository.FindItem(this.victim.Ship);
             this.victim.ShipID = ship == null ? (short?)null : ship.typeID;
 
             foreach (KillParser.Pilot p in this.involved)
             {
                 if (!p.IsNPC)
                 {
-                    corp = m_rep.FindPlayerCorp(p.CorpName);
+                    corp = repository.FindPlayerCorp(p.CorpName);
                     if (corp == null)
-                        corp = m_rep.FindNPCCorp(p.CorpName);
+                        corp = repository.FindNPCCorp(p.CorpName);
                     if (corp == null)
-                        corp = m_rep.AddPlayerCorp(p.CorpName, p.Alliance);
+                        corp = repository.AddPlayerCorp(p.CorpName, p.Alliance);
 
-                    p.PilotID = m_rep.FindPilot(p.Name);
+                    p.PilotID = repository.FindPilot(p.Name);
                     if (p.PilotID == null)
-                        p.PilotID = m_rep.AddPilot(p.Name, null);
+                        p.PilotID = repository.AddPilot(p.Name, null);
 
                     p.CorpID = corp.__ID;
 
-                    alliance = m_rep.FindAlliance(p.Alliance);
+                    alliance = repository.FindAlliance(p.Alliance);
                     if (alliance == null)
                         p.AllianceID = null;
                     else
                         p.AllianceID = alliance.__ID;
 
-                    invType item = m_rep.FindItem(p.Ship);
+                    invType item = repository.FindItem(p.Ship);
                     if (item == null)
                         p.ShipID = null;
                     else
-                        p.ShipID = (short?)item.typeID;
+                        p.ShipID = item.typeID;
 
-                    item = m_rep.FindItem(p.Weapon);
+                    item = repository.FindItem(p.Weapon);
                     if (item == null)
                         p.WeaponID = null;
                     else
-                        p.WeaponID = (short?)item.typeID;
+                        p.WeaponID = item.typeID;
                 }
                 else //These are all NPCs
                 {
-                    p.PilotID = m_rep.FindItem(p.Name).typeID;
-                    p.WeaponID = (short?)m_rep.FindItem(p.Weapon).typeID;
+                    p.PilotID = repository.FindItem(p.Name).typeID;
+                    p.WeaponID = repository.FindItem(p.Weapon).typeID;
                     p.ShipID = p.WeaponID;
-                    corp = m_rep.FindNPCCorp(p.CorpName);
+                    corp = repository.FindNPCCorp(p.CorpName);
                     p.CorpID = corp == null ? (int?)null : corp.__ID;
                 }
 
             }
 
-            fightSystem.SolSystemID = m_rep.FindSolarSystem(this.fightSystem.Name);
-            int killID = m_rep.SaveKill(this);
-
-            return killID;
+            fightSystem.SolSystemID = repository.FindSolarSystem(this.fightSystem.Name);
+            return repository.SaveKill(this);
 
         }
 
         public String GenerateText()
         {
-            String lbr = "\r\n";
             StringBuilder sb = new StringBuilder();
 
             return sb.ToString();
