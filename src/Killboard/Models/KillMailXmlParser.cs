@@ -14,32 +14,31 @@ namespace Killboard.Models
 
         }
 
-        public KMParseResults ParseXML(string XML)
+        public KMParseResults ParseXML(string xml)
         {
-            StringReader p = new StringReader(XML);
+            StringReader xmlText = new StringReader(xml);
             XDocument doc;
 
             XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };
-            using (XmlReader reader = XmlReader.Create(p, settings))
+            using (XmlReader reader = XmlReader.Create(xmlText, settings))
             {
                 doc = XDocument.Load(reader);
             }
-            KMParseResults pr = ParseXML(doc);
-            return pr;
+            return ParseXML(doc);
         }
 
-        public KMParseResults ParseXML(XmlDocument XML)
+        public KMParseResults ParseXML(XmlDocument xml)
         {
-            return ParseXML(XML.InnerXml);
+            return ParseXML(xml.InnerXml);
         }
 
         public KMParseResults ParseXML(XDocument doc)
         {
             KillRepository db = new KillRepository();
-            KMParseResults retKmpr = new KMParseResults();
+            KMParseResults results = new KMParseResults();
 
-            var d = doc.Elements("eveapi").Elements("result").Elements("rowset").Elements("row").Where(c => (string)c.Parent.Attribute("name") == "kills");
-            foreach (var kill in d)
+            var kills = doc.Elements("eveapi").Elements("result").Elements("rowset").Elements("row").Where(c => (string)c.Parent.Attribute("name") == "kills");
+            foreach (var kill in kills)
             {
                 String killTime = (string)kill.Attribute("killTime");
                 DateTime kKillTime = DateTime.ParseExact(killTime, "yyyy-MM-dd HH:mm:ss", null);
@@ -47,7 +46,7 @@ namespace Killboard.Models
                 //Check and see if we have this drop. There is no unique GenericKill ID provided by CCP, but
                 //for most purposes, datetime is adequatly unique. Configure your pocket GenericKill Board properly
                 //and you should have no problem.
-                ekbKill qq = db.GetKillByDate(kKillTime);
+                ekbKill existingKill = db.GetKillByDate(kKillTime);
 
                 try
                 {
@@ -72,59 +71,58 @@ namespace Killboard.Models
                     //Victim stuff first.
                     newKill.VictimID = db.FindOrAddPilot(victimName, (int)victim.First().Attribute("characterID"));
                     newKill.VictimCorpID = db.FindOrAddCorp((String)victim.First().Attribute("corporationName"));
-                    String vall = "NONE";
+                    String victimAlliance = "NONE";
                     if ((int)victim.First().Attribute("allianceID") != 0)
                     {
-                        vall = (string)victim.First().Attribute("allianceName");
+                        victimAlliance = (string)victim.First().Attribute("allianceName");
                     }
-                    newKill.VictimAllianceID = db.FindOrAddAlliance(vall);
+                    newKill.VictimAllianceID = db.FindOrAddAlliance(victimAlliance);
                     newKill.VictimShipID = (short?)(int?)victim.First().Attribute("shipTypeID");
                     newKill.DamageTaken = (int)victim.First().Attribute("damageTaken");
 
                     //Get attackers. Our enitie object Involved refers to all attacker-ish types, so NPC, non-player, corp and alliance kill sources.
-                    var kInvd = kill.Elements("rowset").Elements("row").Where(k => (string)k.Parent.Attribute("name") == "attackers");
+                    var attackers = kill.Elements("rowset").Elements("row").Where(k => (string)k.Parent.Attribute("name") == "attackers");
 
-                    foreach (var knvd in kInvd)
+                    foreach (var attacker in attackers)
                     {
-                        if ((int)knvd.Attribute("characterID") == 0)
+                        if ((int)attacker.Attribute("characterID") == 0)
                         {
                             //This is an NPC.
                             var kInvolved = new ekbInvolved();
-                            kInvolved.CorpID = (int)knvd.Attribute("corporationID");
-                            kInvolved.npcID = (short)(int)knvd.Attribute("shipTypeID");
-                            kInvolved.PilotID = (int?)null;
-                            kInvolved.ShipID = (short?)(int?)knvd.Attribute("shipTypeID");
-                            kInvolved.WeaponID = (short?)(int?)knvd.Attribute("shipTypeID");
-                            kInvolved.LaidFinalBlow = ((int)knvd.Attribute("finalBlow") == 1) ? true : false;
+                            kInvolved.CorpID = (int)attacker.Attribute("corporationID");
+                            kInvolved.npcID = (short)(int)attacker.Attribute("shipTypeID");
+                            kInvolved.PilotID = null;
+                            kInvolved.ShipID = (short?)(int?)attacker.Attribute("shipTypeID");
+                            kInvolved.WeaponID = (short?)(int?)attacker.Attribute("shipTypeID");
+                            kInvolved.LaidFinalBlow = (int)attacker.Attribute("finalBlow") == 1;
                             kInvolved.isNPC = true;
-                            kInvolved.DamageDone = (int?)knvd.Attribute("damageDone");
+                            kInvolved.DamageDone = (int?)attacker.Attribute("damageDone");
                             newKill.ekbInvolveds.Add(kInvolved);
                         }
                         else
                         {
                             var kInvolved = new ekbInvolved();
-                            kInvolved.PilotID = db.FindOrAddPilot((string)knvd.Attribute("characterName"), (int)knvd.Attribute("characterID"));
-                            kInvolved.CorpID = db.FindOrAddCorp((string)knvd.Attribute("corporationName"));
-                            String all = "NONE";
-                            if ((int)knvd.Attribute("allianceID") != 0)
+                            kInvolved.PilotID = db.FindOrAddPilot((string)attacker.Attribute("characterName"), (int)attacker.Attribute("characterID"));
+                            kInvolved.CorpID = db.FindOrAddCorp((string)attacker.Attribute("corporationName"));
+                            String allianceName = "NONE";
+                            if ((int)attacker.Attribute("allianceID") != 0)
                             {
-                                all = (string)knvd.Attribute("allianceName");
+                                allianceName = (string)attacker.Attribute("allianceName");
                             }
-                            kInvolved.AllianceID = db.FindOrAddAlliance(all);
-                            kInvolved.secStatus = (decimal?)knvd.Attribute("securityStatus");
-                            kInvolved.ShipID = (short?)(int?)knvd.Attribute("shipTypeID");
-                            kInvolved.WeaponID = (short?)(int?)knvd.Attribute("weaponTypeID");
-                            kInvolved.DamageDone = (int?)knvd.Attribute("damageDone");
-                            int FB = (int)knvd.Attribute("finalBlow");
-                            kInvolved.LaidFinalBlow = (FB == 1) ? true : false;
+                            kInvolved.AllianceID = db.FindOrAddAlliance(allianceName);
+                            kInvolved.secStatus = (decimal?)attacker.Attribute("securityStatus");
+                            kInvolved.ShipID = (short?)(int?)attacker.Attribute("shipTypeID");
+                            kInvolved.WeaponID = (short?)(int?)attacker.Attribute("weaponTypeID");
+                            kInvolved.DamageDone = (int?)attacker.Attribute("damageDone");
+                            kInvolved.LaidFinalBlow = (int)attacker.Attribute("finalBlow") == 1;
                             newKill.ekbInvolveds.Add(kInvolved);
                         }
                     }
 
                     //Now the items dropped and destroyed.
-                    var kItem = kill.Elements("rowset").Elements("row").Where(k => (string)k.Parent.Attribute("name") == "items");
+                    var items = kill.Elements("rowset").Elements("row").Where(k => (string)k.Parent.Attribute("name") == "items");
 
-                    foreach (var item in kItem)
+                    foreach (var item in items)
                     {
                         int DropQty = (int)item.Attribute("qtyDropped");
                         int DestroyedQty = (int)item.Attribute("qtyDestroyed");
@@ -173,27 +171,26 @@ namespace Killboard.Models
 
                     }
                     //Save off the kill.
-                    if (qq != null)
+                    if (existingKill != null)
                     {
                         //Kill already exists, skip it.
-                        retKmpr.KMsSkipped.Add(kKillTime);
+                        results.KMsSkipped.Add(kKillTime);
                         continue;
                     }
                     else
                     {
-                        var db2 = new KillRepository();
-                        db2.AddKill(newKill);
-                        retKmpr.KMsAdded.Add(kKillTime);
+                        new KillRepository().AddKill(newKill);
+                        results.KMsAdded.Add(kKillTime);
                     }
                 }
                 catch (Exception e)
                 {
-                    retKmpr.KMsInError.Add(kKillTime);
-                    retKmpr.errors[kKillTime] = e;
+                    results.KMsInError.Add(kKillTime);
+                    results.errors[kKillTime] = e;
                 }
 
             }
-            return retKmpr;
+            return results;
 
         }
     
