@@ -118,8 +118,8 @@ namespace KillParser
 
             if (attributes != null)
             {
-                foreach (var idx in attributes)
-                    sb.AppendFormat("{0}=\"{1}\" ", idx.Key, idx.Value);
+                foreach (var attribute in attributes)
+                    sb.AppendFormat("{0}=\"{1}\" ", attribute.Key, attribute.Value);
             }
             sb.Append(" />");
 

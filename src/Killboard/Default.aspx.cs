@@ -16,7 +16,7 @@ namespace Killboard
         public void Page_Load(object sender, EventArgs e)
         {
             // The requested path is kept so it can be restored after MVC has handled the request.
-            var request = Request.Path;
+            var requestPath = Request.Path;
  
             // Rewriting to the application root lets MVC routing match the default route instead
             // of the page's own file name.
@@ -24,7 +24,7 @@ namespace Killboard
             IHttpHandler httpHandler = new MvcHttpHandler();
             httpHandler.ProcessRequest(HttpContext.Current);
  
-            HttpContext.Current.RewritePath(request, false);
+            HttpContext.Current.RewritePath(requestPath, false);
         }
 
     }

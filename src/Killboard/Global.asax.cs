@@ -34,18 +34,18 @@ namespace Killboard
             AddTask("GetKillsfromWeb", 60);
         }
 
-        private void AddTask(String taskName, int Hours)
+        private void AddTask(String taskName, int hours)
         {
             MvcApplication.onCacheRemove = new CacheItemRemovedCallback(this.CacheItemRemoved);
-            HttpRuntime.Cache.Insert(taskName, Hours, null,
-                DateTime.Now.AddHours(Hours), Cache.NoSlidingExpiration, 
+            HttpRuntime.Cache.Insert(taskName, hours, null,
+                DateTime.Now.AddHours(hours), Cache.NoSlidingExpiration, 
                 CacheItemPriority.NotRemovable, onCacheRemove);
         }
 
-        public void CacheItemRemoved(String k, Object v, CacheItemRemovedReason r)
+        public void CacheItemRemoved(String taskName, Object hours, CacheItemRemovedReason reason)
         {
             Debug.WriteLine(DateTime.Now.ToLongTimeString());
-                AddTask(k, Convert.ToInt32(v) );
+            AddTask(taskName, Convert.ToInt32(hours));
             new KillMailXmlParser().ParseXML(EveAPI.GetKillsXml());
         }
     }

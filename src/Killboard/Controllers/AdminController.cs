@@ -76,9 +76,9 @@ namespace Killboard.Controllers
 
         public ActionResult GetXml()
         {
-            String XML = EveAPI.GetKillsXml();
+            String xml = EveAPI.GetKillsXml();
             KillMailXmlParser kmp = new KillMailXmlParser();
-            KMParseResults kmpr = kmp.ParseXML(XML);
+            KMParseResults kmpr = kmp.ParseXML(xml);
             return View("parseresults", kmpr);
         }
     }

@@ -16,8 +16,7 @@ namespace Killboard.Controllers
             CultureInfo ci = new CultureInfo("en-US");
             DateTime now = DateTime.Now.ToUniversalTime();
             int weekNumber = ci.Calendar.GetWeekOfYear(now, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Sunday);
-            var k = kr.SumKillsByShip(weekNumber, KillParser.ekbCalendar.GetYearOfWeek(now, weekNumber));
-            ViewData["killsByShip"] = k;
+            ViewData["killsByShip"] = kr.SumKillsByShip(weekNumber, KillParser.ekbCalendar.GetYearOfWeek(now, weekNumber));
 
             // Showing recent kills as well
             var kills = kr.GetMostRecentKills(20);

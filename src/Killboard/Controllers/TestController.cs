@@ -42,8 +42,8 @@ namespace Killboard.Controllers
             String mailText = fc["KMXml"];
             if (!CheckPostingPassword(fc))
                 return View("XMLTest");
-            Models.KillMailXmlParser mxl = new Models.KillMailXmlParser();
-            Models.KMParseResults parseresults = mxl.ParseXML(mailText);
+            Models.KillMailXmlParser parser = new Models.KillMailXmlParser();
+            Models.KMParseResults parseresults = parser.ParseXML(mailText);
 
             return View("parseresults", parseresults);
         }

@@ -15,9 +15,9 @@ namespace Killboard.Models
 
         public static String GetKillsXml()
         {
-            KillRepository repit = new KillRepository();
+            KillRepository repository = new KillRepository();
 
-            ekbConfig config = repit.GetConfiguration();
+            ekbConfig config = repository.GetConfiguration();
 
             Byte[] inputBytes = new Byte[8192];
             // The API answers in UTF-8; one decoder keeps a character split across two reads whole.
@@ -31,12 +31,12 @@ namespace Killboard.Models
 
             httpWReq.Method = "POST";
             httpWReq.ContentType = "application/x-www-form-urlencoded";
-            String PostData = String.Format( "userID={0}&apiKey={1}&characterID={2}", config.ApiRetrievalUser,
+            String postData = String.Format( "userID={0}&apiKey={1}&characterID={2}", config.ApiRetrievalUser,
                 config.ApiRetrievalKey, characterNumber);
-            httpWReq.ContentLength = PostData.Length;
+            httpWReq.ContentLength = postData.Length;
 
             StreamWriter swWrite = new StreamWriter(httpWReq.GetRequestStream(), Encoding.ASCII);
-            swWrite.Write(PostData);
+            swWrite.Write(postData);
             swWrite.Close();
 
             HttpWebResponse response = (HttpWebResponse)httpWReq.GetResponse();

@@ -12,18 +12,18 @@ namespace Killboard.Models
 
         public SlottedItems(IEnumerable<ekbItemDrop> items)
         {
-            IEnumerable<ekbItemDrop> q = items.Where(i => i.CargoFlag == false);
+            IEnumerable<ekbItemDrop> fittedItems = items.Where(i => i.CargoFlag == false);
 
             this.ItemsInSlot = new Dictionary<string, List<ekbItemDrop>>();
 
-            foreach (ekbItemDrop i in q)
+            foreach (ekbItemDrop i in fittedItems)
             {
-                IEnumerable<dgmTypeEffect> p = i.invType.dgmTypeEffects.Where(x => x.dgmEffect.effectName.Contains("Power") || x.dgmEffect.effectName.Equals("rigSlot"));
-                if (p.Count() > 0)
+                IEnumerable<dgmTypeEffect> slotEffects = i.invType.dgmTypeEffects.Where(x => x.dgmEffect.effectName.Contains("Power") || x.dgmEffect.effectName.Equals("rigSlot"));
+                if (slotEffects.Count() > 0)
                 {
-                    String k = p.First().dgmEffect.effectName;
-                    if (!ItemsInSlot.ContainsKey(k)) ItemsInSlot.Add(k, new List<ekbItemDrop>());
-                    ItemsInSlot[k].Add(i);
+                    String slot = slotEffects.First().dgmEffect.effectName;
+                    if (!ItemsInSlot.ContainsKey(slot)) ItemsInSlot.Add(slot, new List<ekbItemDrop>());
+                    ItemsInSlot[slot].Add(i);
 
                 }
             }
