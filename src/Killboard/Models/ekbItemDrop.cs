@@ -6,12 +6,8 @@ using System.ComponentModel;
 
 namespace Killboard.Models
 {
-    using System.Data.Linq.Mapping;
     using System.Data;
-    using System.Collections.Generic;
     using System.Linq.Expressions;
-    using System.ComponentModel;
-    using System;
     
 	/// <summary>
 	/// One row per item left by a destroyed ship, keyed to a kill and to an item type; setters

@@ -6,11 +6,8 @@ using System.ComponentModel;
 
 namespace Killboard.Models
 {
-    using System.Data.Linq.Mapping;
     using System.Data;
     using System.Linq.Expressions;
-    using System.ComponentModel;
-    using System;
     
 	/// <summary>
 	/// A pilot row, linked to the kills where the pilot is the victim and to the involvement rows
